@@ -68,3 +68,27 @@ public class SceneTests
         Assert.False(body.sleeping);
     }
 }
+
+// J10: the hand throws the ball.
+public class ThrowTests
+{
+    public ThrowTests() { Engine.Reset(); }
+
+    [Fact]
+    public void HandThrowsBallAndDropsItsScript()
+    {
+        var hand = new GameObject("hand");
+        hand.AddComponent<b>();
+        var ball = new GameObject("ball", "temari").AddComponent<Animation>();
+        ball.AddClip("temari");
+        ball.gameObject.AddComponent<temari>();
+        hand.SendMessage("temari_tri");
+        Assert.Equal("temari", ball.playing);
+        Assert.Equal("ccc", Debug.log[0]);
+        Engine.Frame(0.6f);
+        Assert.NotNull(hand.GetComponent<b>());
+        Engine.Frame(0.6f);
+        Assert.Null(hand.GetComponent<b>());
+        Assert.Same(hand, GameObject.Find("hand"));
+    }
+}
