@@ -21,9 +21,9 @@ public class GameObject : Object
     public readonly List<Component> components = new();
     public readonly Transform transform;
 
-    public GameObject(string name, string tag = "Untagged")
+    public GameObject(string name)
     {
-        (this.name, this.tag) = (name, tag);
+        this.name = name;
         transform = AddComponent<Transform>();
         scene.Add(this);
     }
@@ -44,7 +44,7 @@ public class GameObject : Object
     public void SendMessage(string methodName)
     {
         if (components.ToArray().Count(part => Engine.Call(part, methodName)) == 0)
-            throw new InvalidOperationException("no receiver for " + methodName);
+            throw new InvalidOperationException(methodName + " has no receiver");
     }
 }
 
@@ -145,7 +145,7 @@ public static class Engine
         GameObject.scene.Clear();
         Object.destroying.Clear();
         Debug.log.Clear();
-        (GUI.click, Time.time, Screen.width, Screen.height) = (null, 0, 1280, 720);
+        (GUI.click, Time.time) = (null, 0);
         (Application.loadedLevel, Application.quitRequested) = (null, false);
     }
 
