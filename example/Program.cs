@@ -41,7 +41,7 @@ public static class Scene
     {
         Engine.Reset();
         var panel = Animated("game_setsumei", "game_setsumei", "game_setsumei2");
-        var button = Animated("button").gameObject;
+        var button = new GameObject("button");
         button.AddComponent<T>();
         var sound = button.AddComponent<AudioSource>();
         Click(x, y);
