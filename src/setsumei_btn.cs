@@ -22,20 +22,20 @@ public class setsumei_btn : MonoBehaviour {
 	/// </summary>
 	public void OnGUI(){
 		// 1ページに戻るボタン
-		if(GUI.Button(new Rect((int)(sw-180)/2-145, sh/2+65, 180, 50),
+		if(GUI.Button(new Rect((sw-180)/2-145, sh/2+65, 180, 50),
 		              " ", labelStyle1)==true ){
 			// intro
 			Application.LoadLevel("intro");
 		}
 		
 		// 2ページに進むボタン
-		if(GUI.Button(new Rect((int)(sw-300)/2+65, sh/2+50 , 180 , 50) ," ",  labelStyle2)==true ){
+		if(GUI.Button(new Rect((sw-300)/2+65, sh/2+50 , 180 , 50) ," ",  labelStyle2)==true ){
 			
 			// setsumei
 			Application.LoadLevel("setsumei");
 		}
 		// 終了ボタン
-		if(GUI.Button(new Rect((int)(sw-300)/2+220, sh/2+55 , 180 , 50) ," ",  labelStyle3)==true ){
+		if(GUI.Button(new Rect((sw-300)/2+220, sh/2+55 , 180 , 50) ," ",  labelStyle3)==true ){
 			
 			// Quit is ignored when running in the editor.
 			Application.Quit();

@@ -23,21 +23,21 @@ public class title_menu : MonoBehaviour {
 	/// </summary>
 	public void OnGUI(){
 		// スタートボタン
-		if(GUI.Button(new Rect((int)sw/2-250, sh/2+65, 180 , 50) ,
+		if(GUI.Button(new Rect(sw/2-250, sh/2+65, 180 , 50) ,
 		              string.Empty,  android_start)==true ){
 			// ゲームシーンに飛ばす
 			Application.LoadLevel("intro");
 		}
 		
 		// 遊び方ボタン
-		if(GUI.Button(new Rect((int)sw/2-85, sh/2+50 , 180 , 50) , string.Empty, android_usage)==true ){
+		if(GUI.Button(new Rect(sw/2-85, sh/2+50 , 180 , 50) , string.Empty, android_usage)==true ){
 			
 			// 説明シーンに飛ばす
 			Application.LoadLevel("setsumei");
 		}
 		
 		// 終了
-		if(GUI.Button(new Rect((int)sw/2+70, sh/2+55 , 180 , 50) , string.Empty, android_exit)==true ){
+		if(GUI.Button(new Rect(sw/2+70, sh/2+55 , 180 , 50) , string.Empty, android_exit)==true ){
 			// Ignored when running in the editor.
 			Application.Quit();
 		}
