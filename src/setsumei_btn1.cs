@@ -21,8 +21,6 @@ public class setsumei_btn1 : MonoBehaviour
         {
             GameObject obj = GameObject.Find("game_setsumei");
 
-            AnimationState state = obj.animation["game_setsumei"];
-
             // Plays on the named panel object, which must be active and hold the clip.
             obj.animation.Play("game_setsumei");
 
