@@ -3,16 +3,16 @@
 using static System.Console;
 using UnityEngine;
 
-WriteLine($"J1 title menu, start and how-to-play load, exit quits: {Scene.Menu<title_menu>()}");
-WriteLine($"J2 instruction menu, pages 1 and 2 load, exit quits: {Scene.Menu<setsumei_btn>()}");
-WriteLine($"J3 panel back, game_setsumei plays, sound plays: {Scene.Panel<setsumei_btn1>(1200, 680)}");
-WriteLine($"J4 panel forward, game_setsumei plays, sound plays: {Scene.Panel<setsumei_btn2>(80, 680)}");
-WriteLine($"J5 back to title loads: {Scene.BackToTitle()}");
-WriteLine($"J6 sprite-sheet at 3 s, offset and scale: {Scene.SpriteSheet(3f)}");
-WriteLine($"J7 look and look_hand face: {Scene.Look()}");
-WriteLine($"J8 clip speeds of grab and kami: {Scene.Speeds()}");
-WriteLine($"J9 body asleep after a frame: {Scene.Awake()}");
-WriteLine($"J10 ball plays, b gone, hand found, after 1.2 s: {Scene.Throw(1.2f)}; logged {Debug.log[0]}");
+WriteLine($"title menu, start and how-to-play load, exit quits: {Scene.Menu<title_menu>()}");
+WriteLine($"instruction menu, pages 1 and 2 load, exit quits: {Scene.Menu<setsumei_btn>()}");
+WriteLine($"panel back, game_setsumei plays, sound plays: {Scene.Panel<setsumei_btn1>(1200, 680)}");
+WriteLine($"panel forward, game_setsumei plays, sound plays: {Scene.Panel<setsumei_btn2>(80, 680)}");
+WriteLine($"back to title loads: {Scene.BackToTitle()}");
+WriteLine($"sprite-sheet at 3 s, offset and scale: {Scene.SpriteSheet(3f)}");
+WriteLine($"look and look_hand face: {Scene.Look()}");
+WriteLine($"clip speeds of grab and kami: {Scene.Speeds()}");
+WriteLine($"body asleep after a frame: {Scene.Awake()}");
+WriteLine($"ball plays, b gone, hand found, after 1.2 s: {Scene.Throw(1.2f)}; logged {Debug.log[0]}");
 
 // The scenes, one a job.
 public static class Scene

@@ -3,7 +3,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// J1 to J5: the buttons, clicked in the example's scenes.
+// The buttons, clicked in the example's scenes.
 public class MenuTests
 {
     [Fact]

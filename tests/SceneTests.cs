@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J6 to J10: the behaviours, run in the example's scenes.
+// The behaviours, run in the example's scenes.
 public class SceneTests
 {
     [Fact]
